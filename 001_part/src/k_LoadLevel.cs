@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class k_LoadLevel : MonoBehaviour
+{
+	public string levelToLoad;
+	public virtual void Start()
+	{
+		// Loads the level named by k_GameManager's static levelToLoad as soon as this object
+		// starts.
+		Application.LoadLevel(k_GameManager.levelToLoad);
+	}
+	public virtual void Main()
+	{
+	}
+}
