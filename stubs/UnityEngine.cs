@@ -78,16 +78,15 @@ namespace UnityEngine
 		// GUI rects count y down from the top, the mouse up from the bottom.
 		public static bool Button(Rect r, Texture t) => Input.GetMouseButtonDown(0) && r.Contains(new(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
 	}
-	// The player's side: the next frame's click or touch, and a frame of a scene.
+	// The player's side: the next frame's click or touch, and a frame of a scene's object.
 	public static class Engine
 	{
 		public static void Click(float x, float y) { Input.mousePosition = new(x, y); Input.down = true; }
 		public static void Tap(float x, float y, TouchPhase p) => Input.touches = [new Touch { position = new(x, y), phase = p }];
-		public static void Frame(params GameObject[] scene)
+		public static void Frame(GameObject g)
 		{
 			foreach (var step in new[] { "Start", "Update", "", "OnGUI" })
-				foreach (var g in scene)
-					if (g.active) foreach (var m in g.components.OfType<MonoBehaviour>()) m.Run(step);
+				if (g.active) foreach (var m in g.components.OfType<MonoBehaviour>()) m.Run(step);
 			Input.touches = [];
 			Input.down = false;
 		}
