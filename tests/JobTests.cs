@@ -77,6 +77,8 @@ public class JobTests
 		Assert.True(t.tanitimTexture.active);
 		Engine.Tap(640, 360, TouchPhase.Began);
 		Engine.Frame(t.gameObject);
+		Engine.Tap(640, 360, TouchPhase.Began);
+		Engine.Frame(t.gameObject);
 		Assert.Equal("OpenURL market://details?id=com.example.gameone", Printed);
 		Assert.Equal(2, PlayerPrefs.GetInt("tnttxxt"));
 	}

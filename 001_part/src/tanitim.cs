@@ -55,7 +55,7 @@ public class tanitim : MonoBehaviour {
 		
 			{
 				// Only the Began phase counts, so a held finger opens the store once per touch.
-				if (dokunTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began)
+				if (PlayerPrefs.GetInt("tnttxxt", 1)==1 && dokunTexture.HitTest(touch.position) && touch.phase == TouchPhase.Began)
 				{
 					PlayerPrefs.SetInt("tnttxxt",2);
 					tanitimTexture.active=false;
