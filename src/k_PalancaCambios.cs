@@ -19,10 +19,10 @@ public class k_PalancaCambios : MonoBehaviour
 	{
 		if ((Application.platform == RuntimePlatform.IPhonePlayer) || (Application.platform == RuntimePlatform.Android))
 		{
-			int i = default(int);
+			int i = 0;
 			Touch[] touches = Input.touches;
 			// Zero when there are no touches, so the loop is skipped.
-			int j = (((object)(touches) == null) ? 0 : ((System.Array)touches).Length);
+			int j = touches == null ? 0 : touches.Length;
 			while (i < j)
 			{
 				// Toggles when a touch ends over the lever, once per ending touch, so two ending
@@ -46,7 +46,7 @@ public class k_PalancaCambios : MonoBehaviour
 		else
 		{
 			// Mouse toggles on press, not release.
-			if ((Input.GetMouseButtonDown(0) && gTexture.HitTest(Input.mousePosition)))
+			if (Input.GetMouseButtonDown(0) && gTexture.HitTest(Input.mousePosition))
 			{
 				if (palancaReversa)
 				{
