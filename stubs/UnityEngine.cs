@@ -1,10 +1,8 @@
-// Stand-in for the Unity engine and UnityScript's runtime, which can't run here: what the scripts call, and Engine, the player's side.
+// Stand-in for the Unity engine, which can't run here: what the scripts call, and Engine, the player's side.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-
-namespace UnityScript.Lang { class Runtime { } }
 
 namespace UnityEngine
 {
